@@ -1,0 +1,9 @@
+/*
+ * Declares the live server connection that the connection and message callbacks receive.
+ */
+namespace Desktop
+{
+    public class WebSocketController
+    {
+    }
+}

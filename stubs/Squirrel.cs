@@ -1,0 +1,7 @@
+/*
+ * Stand-in for the squirrel.windows package, which the NuGet registry here does not serve: the
+ * client's files only import its namespace, so it is declared empty.
+ */
+namespace Squirrel
+{
+}
